@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class ButtonDisable1 : MonoBehaviour
+{
+    public GameObject ScoreDisable;
+
+    void Start()
+    {
+        ScoreDisable.SetActive(true);
+    }
+
+    void Update()
+    {
+        // Hides once the mission completes and is never shown again here.
+        if (TimerClass1.MissionComplete_bool == true)
+        {
+            ScoreDisable.SetActive(false);
+        }
+    }
+}
