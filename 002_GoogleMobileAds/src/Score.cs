@@ -172,15 +172,15 @@ public class Score : MonoBehaviour {
 			
 			// The 300 check runs before the 500 check, so a score of 800 pays for both unlocks:
 			// 800 → 500 → 0.
-			if(PlayerPrefs.GetInt("Sscore")>=300 && Menucomplete.checkgun2!=10)
+			if(PlayerPrefs.GetInt("Sscore")>=300 && PlayerPrefs.GetInt("LevelSel10")!=10)
 			{
 				PlayerPrefs.SetInt("LevelSel10",10);
-				PlayerPrefs.SetInt("Sscore", PlayerPrefs.GetInt("Sscore") - 300);
+				PlayerPrefs.SetInt("Sscore", score -= 300);
 				PlayerPrefs.Save();
 			}
-			if(PlayerPrefs.GetInt("Sscore")>=500 && Menucomplete.checkgun3!=11)
+			if(PlayerPrefs.GetInt("Sscore")>=500 && PlayerPrefs.GetInt("LevelSel11")!=11)
 			{
-				PlayerPrefs.SetInt("Sscore", PlayerPrefs.GetInt("Sscore") - 500);
+				PlayerPrefs.SetInt("Sscore", score -= 500);
 				PlayerPrefs.SetInt("LevelSel11",11);
 				PlayerPrefs.Save();
 			}

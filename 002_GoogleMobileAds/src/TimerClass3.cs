@@ -196,8 +196,6 @@ public class TimerClass3 : MonoBehaviour
 
 	void lateaye(){
 		next = true;
-		print("show level loose");
-		gameplayUI.instance.showLevelLoose();
 	}
 
 	void Load(){

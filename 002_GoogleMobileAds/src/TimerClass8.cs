@@ -124,7 +124,7 @@ public class TimerClass8 : MonoBehaviour
 	{
         if (!hidethetime)
         {
-			GUI.Label(new Rect(Screen.width * 0.9f, Screen.height * 0.17f, Screen.width * 0.081f, Screen.height * 0.081f), "  /24", guiSkin.customStyles[15]);
+			GUI.Label(new Rect(Screen.width * 0.9f, Screen.height * 0.17f, Screen.width * 0.081f, Screen.height * 0.081f), "  /30", guiSkin.customStyles[15]);
 			GUI.DrawTexture (new Rect (Screen.width * 0.02f, Screen.height * 0.03f, Screen.width * 0.25f, Screen.height * 0.12f), time);
         }
 		

@@ -42,7 +42,8 @@ public class TimerClass9 : MonoBehaviour
 	public bool nex = false;
 
 	/// <summary>
-	/// Starts true, and lateaye only sets it again. The screens below read nex and level_second.
+	/// Starts true and is not read by the screens below, which read nex (set by lateaye) and
+	/// level_second.
 	/// </summary>
 	public bool next = true;
 	public static bool min;
@@ -214,7 +215,7 @@ public class TimerClass9 : MonoBehaviour
 	
 	void lateaye ()
 	{
-		next = true;		
+		nex = true;
 	}
 
 	void Load ()
