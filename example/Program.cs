@@ -24,7 +24,12 @@ public static class Program
 			Console.WriteLine("> " + line);
 			string error = Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));
 			if (error != null) Console.WriteLine(error);
-			else PrintScreen();
+			else
+			{
+				// A scene loaded at the end of the frame starts in the next one.
+				if (Host.Loaded) Host.Frame();
+				PrintScreen();
+			}
 		}
 		PlayerPrefs.Save();
 	}

@@ -170,7 +170,8 @@ namespace UnityEngine
 		internal static Vector2? tap;
 		internal static bool building;
 		static int frames;
-		static bool loaded;
+		/// <summary>Whether the last frame ended with a scene load: the new scene starts in the next frame.</summary>
+		public static bool Loaded { get; private set; }
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		/// <summary>A new start: no objects, no pending work, the saved PlayerPrefs read back.</summary>
@@ -189,7 +190,7 @@ namespace UnityEngine
 		{
 			foreach (var g in objects.Where(g => !g.kept).ToList()) Remove(g);
 			SceneIndex = index;
-			loaded = true;
+			Loaded = true;
 			building = true;
 			try { Scenes[index](); } finally { building = false; }
 			foreach (var b in Behaviours().ToList()) if (!b.awoken && b.gameObject.activeInHierarchy) b.Awaken();
@@ -202,7 +203,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.time = ++frames * Step;
-			loaded = false;
+			Loaded = false;
 			var all = Behaviours().ToList();
 			foreach (var b in all) if (!b.awoken && !b.destroyed && b.gameObject.activeInHierarchy) b.Awaken();
 			foreach (var b in all) if (!b.started && Runs(b)) { b.started = true; Call(b, "Start"); }
@@ -240,20 +241,12 @@ namespace UnityEngine
 		public static void Wait(float seconds)
 		{
 			for (int i = 0; i < (int)Math.Round(seconds / Step) && !Quit; i++) Frame();
-			if (loaded) Frame();
 		}
 
-		/// <summary>A frame, and one more when it loaded a scene, so that the new scene is on screen.</summary>
-		static void Settle()
-		{
-			Frame();
-			if (loaded) Frame();
-		}
-
-		public static void Press(KeyCode key) { down.Add(key); Settle(); }
+		public static void Press(KeyCode key) { down.Add(key); Frame(); }
 
 		/// <summary>A touch at fractions of the screen: the frame's first GUI.Button that holds it takes it.</summary>
-		public static void Click(float x, float y) { tap = new Vector2(x * Screen.width, y * Screen.height); Settle(); }
+		public static void Click(float x, float y) { tap = new Vector2(x * Screen.width, y * Screen.height); Frame(); }
 
 		/// <summary>Taps the active, interactable uGUI button of that name; false, doing nothing, when there is none.</summary>
 		public static bool Tap(string name)
@@ -261,7 +254,7 @@ namespace UnityEngine
 			var button = Active<UI.Button>().FirstOrDefault(b => b.name == name && b.interactable);
 			if (button == null) return false;
 			button.onClick.Invoke();
-			Settle();
+			Frame();
 			return true;
 		}
 
