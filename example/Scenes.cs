@@ -48,7 +48,7 @@ public static class Scenes
 		return c;
 	}
 
-	static void Set(object c, string field, object value) { c.GetType().GetField(field)?.SetValue(c, value); }
+	public static void Set(object c, string field, object value) { c.GetType().GetField(field)?.SetValue(c, value); }
 
 	static Text Label(string name, GameObject parent) => Make(name, parent).AddComponent<Text>();
 

@@ -14,6 +14,7 @@ static class Game
 		Host.Reset();
 		PlayerPrefs.DeleteAll();
 		AdsControl.unityFailed = false;
+		Status5.died = 0;
 		before?.Invoke();
 		Scenes.Register();
 		Host.Load(0);
@@ -66,4 +67,10 @@ static class Game
 		Host.Frame();
 		Tap("Shoot");
 	}
+}
+
+static class Statics
+{
+	public static object Get(Type type, string field) => type.GetField(field).GetValue(null);
+	public static void Set(Type type, string field, object value) { type.GetField(field).SetValue(null, value); }
 }
