@@ -15,6 +15,8 @@ static class Game
 		PlayerPrefs.DeleteAll();
 		AdsControl.unityFailed = false;
 		Status5.died = 0;
+		FPSInputController.attack = false;
+		Score.isPausee = false;
 		before?.Invoke();
 		Scenes.Register();
 		Host.Load(0);
