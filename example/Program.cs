@@ -46,7 +46,7 @@ public static class Program
 			case "click" when words.Length == 3 && float.TryParse(words[1], out x) && float.TryParse(words[2], out y):
 				Host.Click(x, y);
 				return null;
-			case "key" when words.Length == 2 && Enum.TryParse(words[1], out key):
+			case "key" when words.Length == 2 && Enum.TryParse(words[1], out key) && Enum.IsDefined(key):
 				Host.Press(key);
 				return null;
 			case "wait" when words.Length == 2 && float.TryParse(words[1], out x):

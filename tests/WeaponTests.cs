@@ -27,6 +27,7 @@ public class WeaponTests
 		Assert.Equal(0, Score.kills);
 
 		int timer1 = TimerClass1.enemyLength, timer12 = newlevel12.enemyLength;
+		var duck1 = Obj("Duck1").transform.position;
 		Shoot("Duck2");
 		Assert.False(Obj("Duck2"));
 		Assert.True(Obj("Duck1"));
@@ -38,6 +39,8 @@ public class WeaponTests
 		Assert.Equal(1, TimerClass3.enemyLength);
 		Assert.Equal(timer1 + 1, TimerClass1.enemyLength);
 		Assert.Equal(timer12 + 1, newlevel12.enemyLength);
+		Host.Wait(0.5f);
+		Assert.True(Obj("Duck1").transform.position != duck1);
 	}
 
 	[Fact]
