@@ -27,7 +27,7 @@ namespace UnityEngine
 
 		public static Object[] FindObjectsOfType(Type type)
 		{
-			return Host.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).Where(type.IsInstanceOfType).ToArray<Object>();
+			return Host.Active<Component>().Where(type.IsInstanceOfType).ToArray<Object>();
 		}
 	}
 
