@@ -57,14 +57,7 @@ public class TimerTests
 		Assert.Contains("missioncomplete", Host.Textures);
 		Assert.True((bool)Statics.Get(timer, "MissionComplete_bool"));
 		Assert.False(scene != 0 && Active("levelLosePannel"));
-		if (timer == typeof(TimerClass9))
-		{
-			// Its next button opens the objective screen; lateaye, queued each frame while the
-			// count stays at 30, keeps the win screen's button over that screen's own next.
-			Click("style11");
-			Assert.Contains("objective_level2", Host.Textures);
-		}
-		if (timer == typeof(newlevel12) || timer == typeof(TimerClass9))
+		if (timer == typeof(newlevel12))
 		{
 			Click("style9");
 			Assert.Equal(0, Host.SceneIndex);
@@ -72,6 +65,12 @@ public class TimerTests
 		else
 		{
 			Click("style11");
+			if (timer == typeof(TimerClass9))
+			{
+				// Its next button opens the objective screen, whose own next loads the level.
+				Assert.Contains("objective_level2", Host.Textures);
+				Click("style1");
+			}
 			Host.Wait(2);
 			Assert.Equal(index + 1, Host.SceneIndex);
 			if (key != null) Assert.Equal(int.Parse(key.Substring(key.Length - (key.Length > 9 ? 2 : 1))), PlayerPrefs.GetInt(key));

@@ -154,7 +154,7 @@ namespace UnityEngine
 		public static readonly Dictionary<int, Action> Scenes = new Dictionary<int, Action>();
 		/// <summary>What the game printed (print, Debug.Log, the device and ad stand-ins).</summary>
 		public static readonly List<string> Log = new List<string>();
-		/// <summary>The last frame's IMGUI: label texts, texture names, and buttons with their style.</summary>
+		/// <summary>The last frame's IMGUI, as its event pass drew it: label texts, texture names, and buttons with their style.</summary>
 		public static readonly List<string> Labels = new List<string>(), Textures = new List<string>();
 		public static readonly List<(Rect rect, string style)> GuiButtons = new List<(Rect, string)>();
 		public static float Step = 0.1f;
@@ -168,7 +168,7 @@ namespace UnityEngine
 		internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
 		internal static int? pendingScene;
 		internal static Vector2? tap;
-		internal static bool building;
+		internal static bool building, layout;
 		static int frames;
 		/// <summary>Whether the last frame ended with a scene load: the new scene starts in the next frame.</summary>
 		public static bool Loaded { get; private set; }
@@ -207,10 +207,15 @@ namespace UnityEngine
 			var all = Behaviours().ToList();
 			foreach (var b in all) if (!b.awoken && !b.destroyed && b.gameObject.activeInHierarchy) b.Awaken();
 			foreach (var b in all) if (!b.started && Runs(b)) { b.started = true; Call(b, "Start"); }
-			foreach (var step in new[] { "Update", "LateUpdate", "OnGUI" })
-			{
-				if (step == "OnGUI") { Labels.Clear(); Textures.Clear(); GuiButtons.Clear(); }
+			foreach (var step in new[] { "Update", "LateUpdate" })
 				foreach (var b in all) if (b.started && Runs(b)) Call(b, step);
+			// OnGUI runs once for each GUI event: a layout pass, in which no button takes the tap,
+			// then the event pass, whose drawing is the screen.
+			foreach (bool pass in new[] { true, false })
+			{
+				layout = pass;
+				Labels.Clear(); Textures.Clear(); GuiButtons.Clear();
+				foreach (var b in all) if (b.started && Runs(b)) Call(b, "OnGUI");
 			}
 			tap = null;
 			down.Clear();

@@ -53,7 +53,7 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
 			Host.GuiButtons.Add((position, style?.name));
-			if (Host.tap is Vector2 p && position.Contains(p)) { Host.tap = null; return true; }
+			if (!Host.layout && Host.tap is Vector2 p && position.Contains(p)) { Host.tap = null; return true; }
 			return false;
 		}
 
