@@ -72,7 +72,7 @@ public static class Program
 		var texts = Host.Active<Text>().Select(t => t.name + " " + t.text);
 		Console.WriteLine("  texts: " + string.Join(" | ", texts.Concat(Host.Labels.Select(l => l.Trim())).Where(t => t != "")));
 		if (Host.Textures.Count > 0) Console.WriteLine("  images: " + string.Join(", ", Host.Textures.Distinct()));
-		Console.WriteLine("  banner: " + (BannerView.current != null && BannerView.current.visible ? "shown" : "hidden"));
+		Console.WriteLine("  banner: " + (BannerView.Shown ? "shown" : "hidden"));
 		var buttons = Host.Active<Button>().Where(b => b.interactable).Select(b => b.name).Distinct();
 		Console.WriteLine("  tap: " + string.Join(", ", buttons));
 		var gui = Host.GuiButtons.Select(b => $"{(b.rect.x + b.rect.width / 2) / Screen.width:0.00} {(b.rect.y + b.rect.height / 2) / Screen.height:0.00} ({b.style})").Distinct();

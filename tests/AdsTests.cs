@@ -32,11 +32,16 @@ public class AdsTests
 	public void The_banner_is_shown_and_hidden()
 	{
 		Start();
-		Assert.True(BannerView.current.visible);
+		Assert.True(BannerView.Shown);
 		AdsControl.Instance.hideBanner();
-		Assert.False(BannerView.current.visible);
+		Assert.False(BannerView.Shown);
 		AdsControl.Instance.showBanner();
-		Assert.True(BannerView.current.visible);
+		Assert.True(BannerView.Shown);
+
+		// Each visit to the menu makes a new banner in place of the old one, which a level hides.
+		Go(0);
+		Go(2);
+		Assert.False(BannerView.Shown);
 	}
 
 	[Fact]

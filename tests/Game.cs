@@ -15,6 +15,7 @@ static class Game
 		PlayerPrefs.DeleteAll();
 		AdsControl.unityFailed = false;
 		Status5.died = 0;
+		GoogleMobileAds.Api.BannerView.live.Clear();
 		FPSInputController.attack = false;
 		Score.isPausee = false;
 		before?.Invoke();

@@ -39,6 +39,7 @@ public class GameplayTests
 
 		Tap("menuPressed");
 		Assert.Equal(0, Host.SceneIndex);
+		Assert.Single(Host.Log, "level2  completed");
 		Host.Frame();
 		Tap("playClicked");
 		Tap("gunSelect1");
@@ -59,6 +60,8 @@ public class GameplayTests
 		Assert.False(Active("Player555"));
 		Assert.Equal(10, PlayerPrefs.GetInt("Dollar Earned"));
 		Assert.Equal(0, PlayerPrefs.GetInt("level1 Complete"));
+		Tap("restartPressed");
+		Assert.Single(Host.Log, "Show ads");
 	}
 
 	[Fact]
@@ -69,12 +72,12 @@ public class GameplayTests
 		Assert.True(Active("pausePannel"));
 		Assert.False(Active("gamePlayPannel"));
 		Assert.False(Active("Player555"));
-		Assert.True(GoogleMobileAds.Api.BannerView.current.visible);
+		Assert.True(GoogleMobileAds.Api.BannerView.Shown);
 		Tap("resumeButton_pressed");
 		Assert.False(Active("pausePannel"));
 		Assert.True(Active("gamePlayPannel"));
 		Assert.True(Active("Player555"));
-		Assert.False(GoogleMobileAds.Api.BannerView.current.visible);
+		Assert.False(GoogleMobileAds.Api.BannerView.Shown);
 
 		var before = One<gameplayUI>();
 		Tap("pauseButton_pressed");
@@ -96,5 +99,6 @@ public class GameplayTests
 		}
 		Tap("nextPressed");
 		Assert.Equal(6, Host.SceneIndex);
+		Assert.Single(Host.Log, "level4  completed");
 	}
 }

@@ -104,7 +104,7 @@ public class MenuTests
 		Tap("gunSelect1");
 		Tap("LoadLevel5");
 		Assert.Equal(6, Host.SceneIndex);
-		Assert.False(GoogleMobileAds.Api.BannerView.current.visible);
+		Assert.False(GoogleMobileAds.Api.BannerView.Shown);
 	}
 
 	[Fact]

@@ -93,6 +93,19 @@ public class TimerTests
 		Assert.Equal(0, Host.SceneIndex);
 	}
 
+	[Fact]
+	public void Time_out_shows_the_fail_screen_whatever_the_kills()
+	{
+		Start(5);
+		for (int i = 1; i <= 8; i++)
+		{
+			Shoot("Duck" + i);
+			if (i == 5) Tap("Reload");
+		}
+		Host.Wait(130);
+		Assert.Contains("levelfail", Host.Textures);
+	}
+
 	[Theory]
 	[InlineData(typeof(TimerClass), 4)]
 	[InlineData(typeof(TimerClass1), 4)]

@@ -31,7 +31,6 @@ public class WeaponTests
 		Shoot("Duck2");
 		Assert.False(Obj("Duck2"));
 		Assert.True(Obj("Duck1"));
-		Assert.Equal(1, Status5.died);
 		Assert.Equal(1, Score.kills);
 		Assert.Equal(110, Score.score);
 		Assert.Equal(1, gameplayUI.enemyCount);

@@ -94,6 +94,10 @@ public class AdsControl : MonoBehaviour
     }
     public void bannercode()
     {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         // Create a 320x50 banner at the top of the screen.
         this.bannerView = new BannerView(admobbanner, AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// One gun of ChangeWeapon. Shoot uses a bullet and casts a ray along the player's aim: an enemy
-/// it hits is killed and counted wherever the scripts read kills. Zoom toggles the scope.
+/// it hits is killed and counted in the kill counts of Score, gameplayUI and the level timers.
+/// Zoom toggles the scope.
 /// </summary>
 public class Gun : MonoBehaviour
 {
@@ -39,7 +40,6 @@ public class Gun : MonoBehaviour
 	void Kill (GameObject enemy)
 	{
 		Destroy(enemy);
-		Status5.died++;
 		Score.kills++;
 		Score.score += 10;
 		gameplayUI.enemyCount++;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The number of enemies killed. Gun counts each kill, the level timers read it in their fail
-/// checks, and their next buttons set it back to 0.
+/// A count that the level timers read in their fail checks, each of which is withheld at one
+/// number of its own; their next buttons set it back to 0.
 /// </summary>
 public class Status5 : MonoBehaviour
 {

@@ -154,14 +154,12 @@ public class gameplayUI : MonoBehaviour
     {
         AdsControl.Instance.hideBanner();
         ui_camera.SetActive(false);
-        isGamePlay_paused = false;
         // Reloading the scene runs Start again, which resets the kills and the clock.
         SceneManager.LoadScene(currentLevelNo);
         
     }
     public void menuPressed()
     {
-        isGamePlay_paused = false;
         // Build index 0 is treated as the menu.
         SceneManager.LoadScene(0);
 
@@ -169,7 +167,6 @@ public class gameplayUI : MonoBehaviour
     public void nextPressed()
     {
         AdsControl.Instance.hideBanner();
-        isGamePlay_paused = false;
         SceneManager.LoadScene(currentLevelNo + 1);
     }
     public void rateus()

@@ -1,7 +1,10 @@
 // Stand-in for the Google Mobile Ads classes that the scripts use (not the real SDK): no network
-// and no ad content. A request loads at once; a banner keeps a visible flag that the host prints;
-// an interstitial prints that it showed and the viewer closes it at once.
+// and no ad content. A request loads at once; a banner keeps a visible flag until it is destroyed,
+// and the host prints whether one shows; an interstitial prints that it showed and the viewer
+// closes it at once.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -25,15 +28,23 @@ namespace GoogleMobileAds.Api
 
 	public class BannerView
 	{
-		/// <summary>The newest banner, the one the game holds; the host prints whether it shows.</summary>
-		public static BannerView current;
+		/// <summary>The banners made and not destroyed; the host prints whether one of them shows.</summary>
+		public static readonly List<BannerView> live = new List<BannerView>();
+		public static bool Shown => live.Any(b => b.visible);
 		public bool visible;
 
-		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { current = this; }
+		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { live.Add(this); }
 
 		public void LoadAd(AdRequest request) { visible = true; }
 		public void Show() { visible = true; }
 		public void Hide() { visible = false; }
+
+		/// <summary>Takes the banner off screen for good.</summary>
+		public void Destroy()
+		{
+			visible = false;
+			live.Remove(this);
+		}
 	}
 
 	public class InterstitialAd
