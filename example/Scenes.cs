@@ -152,6 +152,7 @@ public static class Scenes
 		ui.levelCompletePannel = Make("levelCompletePannel", null, false);
 		Btn(ui.levelCompletePannel, ui, "nextPressed");
 		Btn(ui.levelCompletePannel, ui, "menuPressed");
+		Btn(ui.levelCompletePannel, ui, "rateus");
 		ui.levelLosePannel = Make("levelLosePannel", null, false);
 		Btn(ui.levelLosePannel, ui, "restartPressed");
 		Btn(ui.levelLosePannel, ui, "menuPressed");

@@ -36,6 +36,8 @@ public class GameplayTests
 		Assert.Equal(55, PlayerPrefs.GetInt("Dollar Earned"));
 		Assert.Equal(1, PlayerPrefs.GetInt("level2 Complete"));
 		Assert.False(Active("levelLosePannel"));
+		Tap("rateus");
+		Assert.True(Printed("OpenURL https://play.google.com/store/apps/details?id="));
 
 		Tap("menuPressed");
 		Assert.Equal(0, Host.SceneIndex);
