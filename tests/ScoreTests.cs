@@ -47,16 +47,22 @@ public class ScoreTests
 	}
 
 	[Fact]
-	public void A_score_of_300_unlocks_gun_2_once_and_500_more_gun_3()
+	public void At_time_out_the_score_is_saved_and_300_unlocks_gun_2_once_and_500_more_gun_3()
 	{
 		Start(2, () => PlayerPrefs.SetInt("Sscore", 350));
-		Host.Wait(100);
+		Host.Wait(50);
+		Assert.Equal(0, PlayerPrefs.GetInt("LevelSel10"));
+		Host.Wait(51);
 		Assert.Equal(10, PlayerPrefs.GetInt("LevelSel10"));
 		Assert.Equal(50, PlayerPrefs.GetInt("Sscore"));
 		Assert.Equal(50, Score.score);
+		// Level 2's clock, left at zero, doesn't save level 3's score before its own time-out.
 		Go(3);
-		Host.Wait(100);
+		Shoot("Duck1");
+		Host.Wait(50);
 		Assert.Equal(50, PlayerPrefs.GetInt("Sscore"));
+		Host.Wait(51);
+		Assert.Equal(60, PlayerPrefs.GetInt("Sscore"));
 
 		Start(2, () => PlayerPrefs.SetInt("Sscore", 800));
 		Host.Wait(100);

@@ -32,6 +32,24 @@ public class Score : MonoBehaviour {
 		// has never been saved.
 		score=PlayerPrefs.GetInt("Sscore");
 		kills=0;
+		// Only the loaded level's own Start sets its clock. A timer never started, or left at zero by
+		// an earlier level, is lifted to 1 so that the time-out save below waits for this level.
+		if(TimerClass.myTimer<=0) TimerClass.myTimer=1;
+		if(TimerClass1.myTimer<=0) TimerClass1.myTimer=1;
+		if(TimerClass2.myTimer<=0) TimerClass2.myTimer=1;
+		if(TimerClass3.myTimer<=0) TimerClass3.myTimer=1;
+		if(TimerClass4.myTimer<=0) TimerClass4.myTimer=1;
+		if(TimerClass5.myTimer<=0) TimerClass5.myTimer=1;
+		if(TimerClass6.myTimer<=0) TimerClass6.myTimer=1;
+		if(TimerClass7.myTimer<=0) TimerClass7.myTimer=1;
+		if(TimerClass8.myTimer<=0) TimerClass8.myTimer=1;
+		if(TimerClass9.myTimer<=0) TimerClass9.myTimer=1;
+		if(Newtimer7.myTimer<=0) Newtimer7.myTimer=1;
+		if(newtimerlevel8.myTimer<=0) newtimerlevel8.myTimer=1;
+		if(newtimerlevel9.myTimer<=0) newtimerlevel9.myTimer=1;
+		if(newtimerlevel10.myTimer<=0) newtimerlevel10.myTimer=1;
+		if(newlevel11.myTimer<=0) newlevel11.myTimer=1;
+		if(newlevel12.myTimer<=0) newlevel12.myTimer=1;
 
 		// Build index n clears the restart flag of TimerClass(n-1), for indices 2 to 10 only.
 		if (Application.loadedLevel == 2)
