@@ -36,7 +36,7 @@ public class TimerTests
 	[InlineData(typeof(newtimerlevel9), 0, 170, 45, "Newlevel10")]
 	[InlineData(typeof(newtimerlevel10), 11, 110, 22, "Newlevel11")]
 	[InlineData(typeof(newlevel11), 12, 160, 50, "Newlevel12")]
-	[InlineData(typeof(newlevel12), 13, 60, 50, null)]
+	[InlineData(typeof(newlevel12), 13, 60, 50, "Newlevel13")]
 	public void Win_screen_at_the_kill_count_fail_screen_at_time_out_screenshots_and_the_clock(Type timer, int scene, int seconds, int kills, string key)
 	{
 		Begin(timer, scene);
@@ -73,8 +73,8 @@ public class TimerTests
 			}
 			Host.Wait(2);
 			Assert.Equal(index + 1, Host.SceneIndex);
-			if (key != null) Assert.Equal(int.Parse(key.Substring(key.Length - (key.Length > 9 ? 2 : 1))), PlayerPrefs.GetInt(key));
 		}
+		if (key != null) Assert.Equal(int.Parse(key.Substring(key.Length - (key.Length > 9 ? 2 : 1))), PlayerPrefs.GetInt(key));
 
 		Begin(timer, scene);
 		Host.Wait(seconds - 1);

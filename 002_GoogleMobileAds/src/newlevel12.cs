@@ -310,6 +310,9 @@ public class newlevel12 : MonoBehaviour {
 			// next-level button here.
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.43f, Screen.width * 0.25f, Screen.height * 0.15f), string.Empty, guiSkin.customStyles [9])) {
 
+				// Progress is recorded before returning to the menu at scene index 0.
+				PlayerPrefs.SetInt ("Newlevel13", 13);
+
 				Application.LoadLevel(0);
 
 			}
