@@ -33,6 +33,8 @@ public class MotionTests
 		Assert.True(anim.IsPlaying("idle"));
 		Host.Frame();
 		Assert.True(anim.IsPlaying("death"));
+		Host.Wait(2);
+		Assert.True(anim.IsPlaying("death"));
 	}
 
 	[Fact]

@@ -50,7 +50,7 @@ public class animationScript : MonoBehaviour {
 			transform.position = Vector3.MoveTowards(transform.position,target2.position,step);
 		}
 		
-		if (transform.position == target2.transform.position) 
+		if (counter == 2 && transform.position == target2.transform.position) 
 		{
 			GetComponent<Animation>().Stop (fly.name);
 			counter=3;
