@@ -13,17 +13,17 @@ public class SmoothLookAt1 : MonoBehaviour
 
 	public void LateUpdate()
 	{
-		if ((bool)target)
+		if (target)
 		{
-			base.transform.LookAt(target);
+			transform.LookAt(target);
 		}
 	}
 
 	public void Start()
 	{
-		if ((bool)base.GetComponent<Rigidbody>())
+		if (GetComponent<Rigidbody>())
 		{
-			base.GetComponent<Rigidbody>().freezeRotation = true;
+			GetComponent<Rigidbody>().freezeRotation = true;
 		}
 	}
 

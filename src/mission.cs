@@ -42,19 +42,19 @@ public class mission : MonoBehaviour
 	{
 		if (enimiesleft == 0)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), missioncomplete);
-			player.SetActive(value: false);
-			if (GUI.Button(new Rect((float)Screen.width * 0.22f, (float)Screen.height * 0.63f, (float)Screen.width * 0.17f, (float)Screen.height * 0.13f), string.Empty, guiSkin.customStyles[14]))
+			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), missioncomplete);
+			player.SetActive(false);
+			if (GUI.Button(new Rect(Screen.width * 0.22f, Screen.height * 0.63f, Screen.width * 0.17f, Screen.height * 0.13f), string.Empty, guiSkin.customStyles[14]))
 			{
 				Application.LoadLevel(2);
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.42f, (float)Screen.height * 0.63f, (float)Screen.width * 0.17f, (float)Screen.height * 0.13f), string.Empty, guiSkin.customStyles[10]))
+			if (GUI.Button(new Rect(Screen.width * 0.42f, Screen.height * 0.63f, Screen.width * 0.17f, Screen.height * 0.13f), string.Empty, guiSkin.customStyles[10]))
 			{
 				Application.LoadLevel(0);
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.62f, (float)Screen.height * 0.63f, (float)Screen.width * 0.17f, (float)Screen.height * 0.13f), string.Empty, guiSkin.customStyles[11]))
+			if (GUI.Button(new Rect(Screen.width * 0.62f, Screen.height * 0.63f, Screen.width * 0.17f, Screen.height * 0.13f), string.Empty, guiSkin.customStyles[11]))
 			{
-				player.SetActive(value: true);
+				player.SetActive(true);
 				Application.LoadLevel(Application.loadedLevel);
 			}
 		}
