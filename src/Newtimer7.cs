@@ -190,9 +190,9 @@ public static bool hidethetime=false;
 			myTimer=0f;
 			PlayerPrefs.SetInt("GameOver",1);
 			GameOver_bool=true;
-			// Score reads haha, and this hides its pause button so the pause menu cannot open over
-			// the fail screen.
-			Score.haha=false;
+			// Score reads canPause, and this hides its pause button so the pause menu cannot open
+			// over the fail screen.
+			Score.canPause=false;
 
 			hidethetime=true;
 			

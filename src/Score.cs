@@ -10,7 +10,7 @@ public class Score : MonoBehaviour {
 
 	public static bool isPausee; 
 	public
-		static bool haha;
+		static bool canPause;
 	public Texture pas;
 	public Texture scoree;
 	public Texture kill;
@@ -26,7 +26,7 @@ public class Score : MonoBehaviour {
 	{
 		
 		isPausee = false;
-		haha=true;
+		canPause=true;
 		previousscore=0;
 		// The score carries over between levels through PlayerPrefs. GetInt gives 0 when the key
 		// has never been saved.
@@ -138,9 +138,9 @@ public class Score : MonoBehaviour {
 	
          {
 		 
-		// A game-over screen sets haha to false, which removes both the pause button and the
+		// A game-over screen sets canPause to false, which removes both the pause button and the
 		// Escape shortcut.
-		if(haha)
+		if(canPause)
 		{
 			/**********Pause Button Get Clicked**********/
 		    if (GUI.Button (new Rect(Screen.width*0.9f,Screen.height*0.03f,Screen.width*0.076f,Screen.height*0.115f), string.Empty, guiSkin.customStyles[31]) || Input.GetKeyDown(KeyCode.Escape))

@@ -148,7 +148,7 @@ public class TimerClass3 : MonoBehaviour
 			myTimer=0;
 	
 				GameOver_bool= true;
-				Score.haha=false;
+				Score.canPause=false;
 
 			PlayerPrefs.SetInt("GameOver",1);
 				cam.SetActive (true);

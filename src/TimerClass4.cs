@@ -162,7 +162,7 @@ public class TimerClass4 : MonoBehaviour
 			myTimer = 0;
 			GameOver_bool = true;
 			hidethetime = true;
-			Score.haha = false;
+			Score.canPause = false;
 			PlayerPrefs.SetInt("GameOver",1);
 			cam.SetActive (true);
 			if (failedonce) {

@@ -158,7 +158,7 @@ public class TimerClass5 : MonoBehaviour {
 			myTimer= 0;
 			PlayerPrefs.SetInt("GameOver", 1);
 			GameOver_bool = true;
-			Score.haha = false;
+			Score.canPause = false;
 			hidethetime = true;
 			if(failedonce)
 			{

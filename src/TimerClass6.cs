@@ -148,7 +148,7 @@ public class TimerClass6 : MonoBehaviour {
 			myTimer= 0;
 			PlayerPrefs.SetInt("GameOver", 1);
 			GameOver_bool = true;
-			Score.haha = false;
+			Score.canPause = false;
 			hidethetime = true;
 			if(failedonce)
 			{

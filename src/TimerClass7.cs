@@ -169,7 +169,7 @@ public class TimerClass7 : MonoBehaviour
             GameOver_bool = true;
             hidethetime = true;
             PlayerPrefs.SetInt("GameOver", 1);
-            Score.haha = false;
+            Score.canPause = false;
 			cam.SetActive (true);
 			
 			if(failedonce)

@@ -171,7 +171,7 @@ public class TimerClass8 : MonoBehaviour
             PlayerPrefs.SetInt("GameOver", 1);
             
                 GameOver_bool = true;
-            Score.haha = false;
+            Score.canPause = false;
             hidethetime = true;
 			
 			if(failedonce)

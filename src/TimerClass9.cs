@@ -150,7 +150,7 @@ public class TimerClass9 : MonoBehaviour
 			myTimer = 0f;
 			// This level writes 0 to GameOver on failure.
 			PlayerPrefs.SetInt("GameOver", 0);
-			Score.haha = false;
+			Score.canPause = false;
 			GameOver_bool = true;
 			cam.SetActive (true);
 			player.SetActive (false);

@@ -329,7 +329,7 @@ public class newlevel11 : MonoBehaviour {
 
 			GameOver_bool = true;
 
-			Score.haha = false; 
+			Score.canPause = false; 
 
 			hidethetime = true;
 

@@ -336,7 +336,7 @@ public class newlevel12 : MonoBehaviour {
 
 			GameOver_bool = true;
 
-			Score.haha = false; 
+			Score.canPause = false; 
 
 			hidethetime = true;
 

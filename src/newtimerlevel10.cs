@@ -336,7 +336,7 @@ public class newtimerlevel10 : MonoBehaviour {
 
 			GameOver_bool = true;
 
-			Score.haha = false; 
+			Score.canPause = false; 
 
 			hidethetime = true;
 

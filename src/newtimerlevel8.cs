@@ -191,7 +191,7 @@ public class newtimerlevel8 : MonoBehaviour {
 			myTimer = 0f;
 			PlayerPrefs.SetInt("GameOver",1);
 			GameOver_bool = true;
-			Score.haha = false;
+			Score.canPause = false;
 			hidethetime = true;
 			
 			if(failedonce)

@@ -197,7 +197,7 @@ public class newtimerlevel9 : MonoBehaviour {
 			myTimer = 0f;
 			PlayerPrefs.SetInt("GameOver",1);
 			GameOver_bool = true;
-			Score.haha = false;
+			Score.canPause = false;
 			hidethetime = true;
 			
 			if(failedonce)

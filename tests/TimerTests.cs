@@ -82,7 +82,7 @@ public class TimerTests
 		Host.Wait(1);
 		Assert.Contains("levelfail", Host.Textures);
 		Assert.True((bool)Statics.Get(timer, "GameOver_bool"));
-		Assert.False(Score.haha);
+		Assert.False(Score.canPause);
 		Assert.False(Active("Player555"));
 		Click("style10");
 		Assert.True((bool)Statics.Get(timer, "levelRestart"));
