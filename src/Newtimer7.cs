@@ -37,7 +37,7 @@ public class Newtimer7 : MonoBehaviour
 	public Texture objective_level2;
 	public Texture objective2;
 	public bool next=false;
-	public static bool min=false;
+	public static bool timeAdded=false;
 	public int i;
 
 	public static bool MissionComplete_bool = false;	//variable to check whether the level cleared or not.
@@ -133,11 +133,11 @@ public static bool hidethetime=false;
 			GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height * 0.03f, Screen.width * 0.25f, Screen.height * 0.12f), time);
     }	
 		
-		// The notice stays up until abc clears min three seconds later.
-		if(min==true)
+		// The notice stays up until hideTimeAdded clears timeAdded three seconds later.
+		if(timeAdded==true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20.0f, Screen.height * 20.0f), "4 Seconds Added", guiSkin.customStyles [15]);
-			Invoke("abc",3.0f);
+			Invoke("hideTimeAdded",3.0f);
 		}
 
 		#region level complete
@@ -265,9 +265,9 @@ public static bool hidethetime=false;
 
 
 
-	void abc()
+	void hideTimeAdded()
 	{
-		min=false;
+		timeAdded=false;
 	}
 
 	

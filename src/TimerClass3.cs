@@ -29,7 +29,7 @@ public class TimerClass3 : MonoBehaviour
 	public Texture  objective_level2;
 	public Texture objective2;
 	public bool next=false;
-	public static bool min;
+	public static bool timeAdded;
 
 	public static bool LevelClear=true;
 	public static bool Death_Ad=true;
@@ -182,9 +182,9 @@ public class TimerClass3 : MonoBehaviour
 		}
 	}
 	
-	void abc()
+	void hideTimeAdded()
 	{
-		min=false;
+		timeAdded=false;
 	}
 	
 	void load(){

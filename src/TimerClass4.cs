@@ -32,7 +32,7 @@ public class TimerClass4 : MonoBehaviour
 	public Texture objective_level2;
 	public Texture objective2;
 	public bool next=false;
-	public static bool min;
+	public static bool timeAdded;
 	public int i = 0;
 	public static bool MissionComplete_bool = false;
 	public static bool GameOver_bool = false;
@@ -116,10 +116,10 @@ public class TimerClass4 : MonoBehaviour
 			GUI.Label(new Rect(Screen.width * 0.9f, Screen.height * 0.17f, Screen.width * 0.081f, Screen.height * 0.081f), "  /10",guiSkin.customStyles[15]);
 			GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height * 0.03f, Screen.width * 0.25f, Screen.height * 0.12f), time);
 		}
-		if(min)
+		if(timeAdded)
 		{
 			GUI.Label(new Rect(Screen.width * 0.4f, Screen.height * 0.3f, Screen.width * 20f, Screen.height * 20f), "4 Seconds Added",guiSkin.customStyles[15]);
-			Invoke("abc", 3);
+			Invoke("hideTimeAdded", 3);
 		}
 		if (next) 
 		{
@@ -211,9 +211,9 @@ public class TimerClass4 : MonoBehaviour
 			GUI.Label(new Rect(Screen.width * 0.1f, Screen.height * 0.06f, Screen.width * 2f, Screen.height * 2f), textTime,guiSkin.customStyles[15]);
 		}
 	}
-	void abc()
+	void hideTimeAdded()
 	{
-		min = false;
+		timeAdded = false;
 	}
 	void load()
 	{

@@ -28,7 +28,7 @@ public class TimerClass5 : MonoBehaviour {
 	public Texture objective_level2; public Texture objective2;
 	
 	public bool next=false;
-	public static bool min=false;
+	public static bool timeAdded=false;
 	private bool failedonce = true;
 	private bool clearonce = true;
 	public int i=0;
@@ -114,10 +114,10 @@ public class TimerClass5 : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width * 0.9f, Screen.height * 0.17f, Screen.width * 0.081f, Screen.height * 0.081f), "  /15", guiSkin.customStyles[15]);
 			GUI.DrawTexture (new Rect((Screen.width * 0.02f), (Screen.height * 0.03f), (Screen.width * 0.25f), (Screen.height * 0.12f)), time);
 		}
-		if(min)
+		if(timeAdded)
 		{
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20f, Screen.height * 20f), "4 Seconds Added", guiSkin.customStyles[15]);
-			Invoke("abc",3f);
+			Invoke("hideTimeAdded",3f);
 		}
 
 		// OnGUI runs several times a frame, so these writes repeat every pass; pinning the clock
@@ -226,9 +226,9 @@ public class TimerClass5 : MonoBehaviour {
 	{
 		next = true;
 	}
-	void abc()
+	void hideTimeAdded()
 	{
-		min = false;
+		timeAdded = false;
 	}
 	void Load()
 	{

@@ -28,7 +28,7 @@ public class TimerClass6 : MonoBehaviour {
 	public Texture objective_level2; public Texture objective2;
 	
 	public bool next=false;
-	public static bool min=false;
+	public static bool timeAdded=false;
 	private bool failedonce = true;
 	private bool clearonce = true;
 	
@@ -110,10 +110,10 @@ public class TimerClass6 : MonoBehaviour {
 			GUI.DrawTexture (new Rect((Screen.width * 0.02f), (Screen.height * 0.03f), (Screen.width * 0.25f), (Screen.height * 0.12f)), time);
 		}
 
-		if(min)
+		if(timeAdded)
 		{
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20f, Screen.height * 20f), "4 Seconds Added", guiSkin.customStyles[15]);
-			Invoke("abc",3f);
+			Invoke("hideTimeAdded",3f);
 		}
 		// Runs on every GUI pass, so the saved keys are rewritten repeatedly; the clock set to 1
 		// keeps the loss check from triggering.
@@ -210,9 +210,9 @@ public class TimerClass6 : MonoBehaviour {
 	{
 		next = true;
 	}
-	void abc()
+	void hideTimeAdded()
 	{
-		min = false;
+		timeAdded = false;
 	}
 	void Load()
 	{

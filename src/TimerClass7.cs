@@ -35,7 +35,7 @@ public class TimerClass7 : MonoBehaviour
     public bool level_second;
     public Texture objective_level2,objective2;
     public bool next = false;
-	public static bool min;
+	public static bool timeAdded;
 	public int i;
 	public static bool MissionComplete_bool;
 	public static bool GameOver_bool;
@@ -123,11 +123,11 @@ public class TimerClass7 : MonoBehaviour
 			GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height * 0.03f, Screen.width * 0.25f, Screen.height * 0.12f), time);
         }
 		
-		if (min) {
+		if (timeAdded) {
 			GUI.Label (new Rect (Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20, Screen.height * 20), " 2 Seconds Added", guiSkin.customStyles [15]);
-			// This is queued on every GUI call while min is set. The first abc to run clears min,
-			// which hides the notice about 3 s after it appears.
-			Invoke ("abc", 3);
+			// This is queued on every GUI call while timeAdded is set. The first hideTimeAdded to
+			// run clears timeAdded, which hides the notice about 3 s after it appears.
+			Invoke ("hideTimeAdded", 3);
 		}
 		if (next) {
 			// Pinning the timer at 1 keeps the failure branch below from opening behind the win
@@ -219,9 +219,9 @@ public class TimerClass7 : MonoBehaviour
 		}
 	}
 
-	void abc ()
+	void hideTimeAdded ()
 	{
-		min = false;
+		timeAdded = false;
 	}
 
 	void load ()

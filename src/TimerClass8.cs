@@ -39,7 +39,7 @@ public class TimerClass8 : MonoBehaviour
 	public Texture objective_level2,objective2;
 	
 	public bool next = false;
-	public static bool min;
+	public static bool timeAdded;
 	public int i;
 	public static bool MissionComplete_bool;
 	public static bool GameOver_bool;
@@ -128,10 +128,11 @@ public class TimerClass8 : MonoBehaviour
 			GUI.DrawTexture (new Rect (Screen.width * 0.02f, Screen.height * 0.03f, Screen.width * 0.25f, Screen.height * 0.12f), time);
         }
 		
-		if (min) {
+		if (timeAdded) {
 			GUI.Label (new Rect (Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20, Screen.height * 20), "4 Seconds Added", guiSkin.customStyles [15]);
-			// Queued on every call while min is set. The first abc clears min after about 3 s.
-			Invoke ("abc", 3);
+			// Queued on every call while timeAdded is set. The first hideTimeAdded clears timeAdded
+			// after about 3 s.
+			Invoke ("hideTimeAdded", 3);
 		}
 		
 		if (next) {
@@ -222,9 +223,9 @@ public class TimerClass8 : MonoBehaviour
 		}
 	}
 
-	void abc ()
+	void hideTimeAdded ()
 	{
-		min = false;
+		timeAdded = false;
 	}
 
 	void load ()

@@ -46,7 +46,7 @@ public class TimerClass9 : MonoBehaviour
 	/// level_second.
 	/// </summary>
 	public bool next = true;
-	public static bool min;
+	public static bool timeAdded;
 	public int i;
 	public static bool MissionComplete_bool;
 	public static bool GameOver_bool;
@@ -117,9 +117,9 @@ public class TimerClass9 : MonoBehaviour
 	void OnGUI ()
 	{
 		
-		if (min) {
+		if (timeAdded) {
 			GUI.Label (new Rect (Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20, Screen.height * 20), " 2 Seconds Added", guiSkin.customStyles [15]);
-			Invoke ("abc", 3);
+			Invoke ("hideTimeAdded", 3);
 		}
         GUI.DrawTexture(new Rect(Screen.width * 0.1f, Screen.height * 0.04f, Screen.width * 0.3f, Screen.height * 0.06f), time);
 
@@ -197,9 +197,9 @@ public class TimerClass9 : MonoBehaviour
 			}
 	}
 
-	void abc ()
+	void hideTimeAdded ()
 	{
-		min = false;
+		timeAdded = false;
 	}
 
 	/// <summary>

@@ -93,7 +93,7 @@ public class newlevel11 : MonoBehaviour {
 
 	private bool failedonce = true;
 
-	public static bool min;
+	public static bool timeAdded;
 
 	public int i;
 
@@ -242,13 +242,13 @@ public class newlevel11 : MonoBehaviour {
 
 		
 
-		if (min == true) {
+		if (timeAdded == true) {
 
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20f, Screen.height * 20f),"4 Seconds Added",guiSkin.customStyles[15]);
 
-			// OnGUI runs several times per frame, so many abc calls get queued. The first one
-			// clears min three seconds later.
-			Invoke("abc",3f);
+			// OnGUI runs several times per frame, so many hideTimeAdded calls get queued. The first
+			// one clears timeAdded three seconds later.
+			Invoke("hideTimeAdded",3f);
 
 			}
 
@@ -422,11 +422,11 @@ public class newlevel11 : MonoBehaviour {
 
 		}
 
-	void abc()
+	void hideTimeAdded()
 
 	{
 
-		min = false;
+		timeAdded = false;
 
 		}
 

@@ -106,7 +106,7 @@ public class newlevel12 : MonoBehaviour {
 
 	private bool failedonce = true;
 
-	public static bool min;
+	public static bool timeAdded;
 
 	public int i;
 
@@ -260,13 +260,13 @@ public class newlevel12 : MonoBehaviour {
 
 		
 
-		if (min == true) {
+		if (timeAdded == true) {
 
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20f, Screen.height * 20f),"4 Seconds Added",guiSkin.customStyles[15]);
 
-			// Several abc calls get queued because OnGUI runs more than once per frame. The
+			// Several hideTimeAdded calls get queued because OnGUI runs more than once per frame. The
 			// earliest one hides the label after three seconds.
-			Invoke("abc",3f);
+			Invoke("hideTimeAdded",3f);
 
 		}
 
@@ -427,11 +427,11 @@ public class newlevel12 : MonoBehaviour {
 
 	}
 
-	void abc()
+	void hideTimeAdded()
 
 	{
 
-		min = false;
+		timeAdded = false;
 
 	}
 

@@ -106,7 +106,7 @@ public class newtimerlevel10 : MonoBehaviour {
 
 	private bool failedonce = true;
 
-	public static bool min;
+	public static bool timeAdded;
 
 	public int i;
 
@@ -252,13 +252,13 @@ public class newtimerlevel10 : MonoBehaviour {
 
 		
 
-		if (min == true) {
+		if (timeAdded == true) {
 
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20f, Screen.height * 20f),"4 Seconds Added",guiSkin.customStyles[15]);
 
-			// Queued on every OnGUI pass while min is set. The first call clears it after three
+			// Queued on every OnGUI pass while timeAdded is set. The first call clears it after three
 			// seconds.
-			Invoke("abc",3f);
+			Invoke("hideTimeAdded",3f);
 
 			}
 
@@ -426,11 +426,11 @@ public class newtimerlevel10 : MonoBehaviour {
 
 		}
 
-	void abc()
+	void hideTimeAdded()
 
 	{
 
-		min = false;
+		timeAdded = false;
 
 		}
 

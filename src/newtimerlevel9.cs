@@ -32,7 +32,7 @@ public class newtimerlevel9 : MonoBehaviour {
 	public Texture objective_level2;
 	public Texture objective2;
 	public bool next = false;
-	public static bool min;
+	public static bool timeAdded;
 	public int i;
 	
 	public static bool MissionComplete_bool = false;
@@ -143,11 +143,11 @@ public class newtimerlevel9 : MonoBehaviour {
 			GUI.DrawTexture(new Rect(Screen.width * 0.02f,Screen.height * 0.03f,Screen.width * 0.25f,Screen.height * 0.12f),time);
 			#endregion
 		}
-		if(min)
+		if(timeAdded)
 		{
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20.0f, Screen.height * 20.0f), "4 Seconds Added", guiSkin.customStyles[15]);
-			// abc clears min after three seconds, hiding the message.
-			Invoke("abc",3);
+			// hideTimeAdded clears timeAdded after three seconds, hiding the message.
+			Invoke("hideTimeAdded",3);
 		}
 		#region[if next button pressed]
 		if (next) {
@@ -256,8 +256,8 @@ public class newtimerlevel9 : MonoBehaviour {
 		}
 		#endregion
 	}
-	void abc(){
-		min = false;
+	void hideTimeAdded(){
+		timeAdded = false;
 	}
 	
 	/// <summary>
