@@ -71,11 +71,11 @@ public static bool hidethetime=false;
 	void Update()  
 	{  
 	
-		// After 36 kills, lateaye sets next two seconds later, and next opens the level complete
-		// screen in OnGUI.
+		// After 36 kills, showWinScreen sets next two seconds later, and next opens the level
+		// complete screen in OnGUI.
 		if(enemyLength==36)
 		{
-			Invoke("lateaye",2.0f);
+			Invoke("showWinScreen",2.0f);
 		}
 		
 		
@@ -283,7 +283,7 @@ public static bool hidethetime=false;
 
 
 
-	void lateaye()
+	void showWinScreen()
 	{
 		next=true;
 	}

@@ -63,10 +63,10 @@ public class TimerClass3 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{ 
-		// While enemyLength stays at 6, another lateaye call is scheduled every frame, each
+		// While enemyLength stays at 6, another showWinScreen call is scheduled every frame, each
 		// running two seconds later.
 		if (enemyLength ==6) {
-			Invoke("lateaye",2f);
+			Invoke("showWinScreen",2f);
 		}
 		if (!Score.isPausee) {
 			myTimer -= Time.deltaTime;
@@ -194,7 +194,7 @@ public class TimerClass3 : MonoBehaviour
 		Application.LoadLevel(Application.loadedLevel+1);
 			}
 
-	void lateaye(){
+	void showWinScreen(){
 		next = true;
 	}
 

@@ -65,8 +65,8 @@ public class TimerClass4 : MonoBehaviour
 		if (enemyLength == 10)
 		{
 			// Ten counted kills show the mission-complete screen two seconds later through
-			// lateaye.
-			Invoke("lateaye", 2f);
+			// showWinScreen.
+			Invoke("showWinScreen", 2f);
 		}
 		if (!Score.isPausee) {
 			
@@ -222,7 +222,7 @@ public class TimerClass4 : MonoBehaviour
 		// Moves on to the next scene by build index.
 		Application.LoadLevel (Application.loadedLevel+1);
 	}
-	void lateaye()
+	void showWinScreen()
 	{
 		next = true;
 	}

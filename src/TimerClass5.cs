@@ -63,11 +63,11 @@ public class TimerClass5 : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// Every frame the count equals 15 schedules another lateaye, so the clear screen opens two
-		// seconds after the target is reached.
+		// Every frame the count equals 15 schedules another showWinScreen, so the clear screen opens
+		// two seconds after the target is reached.
 		if(enemyLength == 15)
 		{
-			Invoke ("lateaye",2f);
+			Invoke ("showWinScreen",2f);
 		}
 		// Only the decrement depends on the pause flag; while paused the clock stops but the
 		// display values below are still refreshed.
@@ -222,7 +222,7 @@ public class TimerClass5 : MonoBehaviour {
 		Application.LoadLevel(Application.loadedLevel+1);
 	}
 	
-	void lateaye()
+	void showWinScreen()
 	{
 		next = true;
 	}

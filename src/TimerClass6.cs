@@ -63,11 +63,11 @@ public class TimerClass6 : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// Each frame at 18 kills queues one more lateaye; the clear screen follows two seconds
+		// Each frame at 18 kills queues one more showWinScreen; the clear screen follows two seconds
 		// later.
 		if(enemyLength == 18)
 		{
-			Invoke ("lateaye",2f);
+			Invoke ("showWinScreen",2f);
 		}
 		// The if covers only the decrement; the readout is recomputed even while paused.
 		if(Score.isPausee==false)
@@ -206,7 +206,7 @@ public class TimerClass6 : MonoBehaviour {
 		Application.LoadLevel(Application.loadedLevel+1);
 	}
 	
-	void lateaye()
+	void showWinScreen()
 	{
 		next = true;
 	}

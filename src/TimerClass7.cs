@@ -75,7 +75,7 @@ public class TimerClass7 : MonoBehaviour
 		// Only an exact count of 24 triggers the win. While the count stays at 24, a new call is
 		// queued every frame, and each call only sets next again.
 		if (enemyLength == 24) {
-			Invoke ("lateaye", 2);
+			Invoke ("showWinScreen", 2);
 		}
 		if (Score.isPausee == false) {
 			myTimer -= Time.deltaTime;	
@@ -233,7 +233,7 @@ public class TimerClass7 : MonoBehaviour
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
 	
-	void lateaye ()
+	void showWinScreen ()
 	{
 		next = true;		
 	}

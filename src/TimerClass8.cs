@@ -76,7 +76,7 @@ public class TimerClass8 : MonoBehaviour
 		// Only an exact count of 30 triggers the win. While the count stays at 30, a call is
 		// queued every frame, and each call only sets next again.
 		if (enemyLength == 30) {
-			Invoke ("lateaye", 2);
+			Invoke ("showWinScreen", 2);
 		}
 		if (Score.isPausee == false) {
 			myTimer -= Time.deltaTime;	
@@ -236,7 +236,7 @@ public class TimerClass8 : MonoBehaviour
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
 	
-	void lateaye ()
+	void showWinScreen ()
 	{
 		next = true;		
 	}

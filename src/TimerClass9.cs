@@ -42,7 +42,7 @@ public class TimerClass9 : MonoBehaviour
 	public bool nex = false;
 
 	/// <summary>
-	/// Starts true and is not read by the screens below, which read nex (set by lateaye) and
+	/// Starts true and is not read by the screens below, which read nex (set by showWinScreen) and
 	/// level_second.
 	/// </summary>
 	public bool next = true;
@@ -76,10 +76,10 @@ public class TimerClass9 : MonoBehaviour
 	void Update ()
 	{
 		
-		// Only an exact count of 30 queues lateaye. While the count stays at 30, it is queued
+		// Only an exact count of 30 queues showWinScreen. While the count stays at 30, it is queued
 		// every frame.
 		if (enemyLength == 30) {
-			Invoke ("lateaye", 2);
+			Invoke ("showWinScreen", 2);
 		}
 		if (Score.isPausee == false) {
 			myTimer -= Time.deltaTime;	
@@ -213,7 +213,7 @@ public class TimerClass9 : MonoBehaviour
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
 	
-	void lateaye ()
+	void showWinScreen ()
 	{
 		nex = true;
 	}

@@ -152,11 +152,11 @@ public class newlevel11 : MonoBehaviour {
 
 	void Update () {
 
-		// A new lateaye is scheduled on every frame the count stays at 50. Each one only sets
+		// A new showWinScreen is scheduled on every frame the count stays at 50. Each one only sets
 		// next, so the win screen opens about two seconds after the 50th kill.
 		if (enemyLength == 50) {
 
-			Invoke("lateaye",2f);
+			Invoke("showWinScreen",2f);
 
 		}
 
@@ -450,7 +450,7 @@ public class newlevel11 : MonoBehaviour {
 
 
 
-	void lateaye ()
+	void showWinScreen ()
 
 	{
 

@@ -166,10 +166,11 @@ public class newlevel12 : MonoBehaviour {
 
 	void Update () {
 
-		// Re-invoked on each frame at 50. The repeats are harmless because lateaye only sets next.
+		// Re-invoked on each frame at 50. The repeats are harmless because showWinScreen only sets
+		// next.
 		if (enemyLength == 50) {
 
-			Invoke("lateaye",2f);
+			Invoke("showWinScreen",2f);
 
 		}
 
@@ -454,7 +455,7 @@ public class newlevel12 : MonoBehaviour {
 
 	
 
-	void lateaye ()
+	void showWinScreen ()
 
 	{
 

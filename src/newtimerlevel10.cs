@@ -164,11 +164,11 @@ public class newtimerlevel10 : MonoBehaviour {
 
 	void Update () {
 
-		// This schedules lateaye on each frame the count equals 22. Since lateaye only sets next,
-		// the extra calls change nothing.
+		// This schedules showWinScreen on each frame the count equals 22. Since showWinScreen only
+		// sets next, the extra calls change nothing.
 		if (enemyLength == 22) {
 
-			Invoke("lateaye",2f);
+			Invoke("showWinScreen",2f);
 
 		}
 
@@ -453,7 +453,7 @@ public class newtimerlevel10 : MonoBehaviour {
 
 
 
-	void lateaye ()
+	void showWinScreen ()
 
 	{
 

@@ -68,10 +68,10 @@ public class newtimerlevel8 : MonoBehaviour {
 	}
 
 			void Update () {
-				// This runs every frame while the count stays at 40, so lateaye is scheduled
+				// This runs every frame while the count stays at 40, so showWinScreen is scheduled
 				// repeatedly. Each call only sets next again.
 				if (enemyLength == 40) {
-						Invoke ("lateaye", 2f);
+						Invoke ("showWinScreen", 2f);
 				}
 
 				// The countdown stops while Score.isPausee is set.
@@ -267,7 +267,7 @@ public class newtimerlevel8 : MonoBehaviour {
 	/// <summary>
 	/// Called two seconds after 40 kills, so the completion screen appears with a delay.
 	/// </summary>
-	void lateaye()
+	void showWinScreen()
 	{
 		next = true;
 		

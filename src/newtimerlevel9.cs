@@ -70,11 +70,11 @@ public class newtimerlevel9 : MonoBehaviour {
 
 
 
-		// This runs every frame while the count stays at 45, so lateaye is scheduled repeatedly.
-		// Each call only sets next again.
+		// This runs every frame while the count stays at 45, so showWinScreen is scheduled
+		// repeatedly. Each call only sets next again.
 		if (enemyLength == 45) {
 				
-				Invoke ("lateaye",2);
+				Invoke ("showWinScreen",2);
 
 		}
 
@@ -273,7 +273,7 @@ public class newtimerlevel9 : MonoBehaviour {
 	/// <summary>
 	/// Called two seconds after 45 kills, so the completion screen appears with a delay.
 	/// </summary>
-	void lateaye()
+	void showWinScreen()
 	{
 		next = true;
 		
