@@ -195,7 +195,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asp",2.0f);
+				Invoke("loadIntro",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -221,7 +221,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd",2.0f);
+				Invoke("loadScene2",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -243,7 +243,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd1",2.0f);
+				Invoke("loadScene3",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -262,7 +262,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd2",2.0f);
+				Invoke("loadScene4",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -283,7 +283,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd3",2.0f);
+				Invoke("loadScene5",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -305,7 +305,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd4",2.0f);
+				Invoke("loadScene6",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -326,7 +326,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd5",2.0f);
+				Invoke("loadScene7",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -346,7 +346,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd6",2.0f);
+				Invoke("loadScene8",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -369,7 +369,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd7",2.0f);
+				Invoke("loadScene9",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -390,7 +390,7 @@ public class Menucomplete : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.6f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[8]))
 			{
-				Invoke("asd8",2.0f);
+				Invoke("loadScene10",2.0f);
 			}
 			
 			if(GUI.Button(new Rect(Screen.width*0.40f,Screen.height*0.73f,Screen.width*0.26f,Screen.height*0.11f),"",guiSkin.customStyles[9]))
@@ -405,59 +405,59 @@ public class Menucomplete : MonoBehaviour {
 			first = false;
 			GUI.DrawTexture(new Rect(Screen.width*0.55f, Screen.height*0.1f, Screen.width*0.4f, Screen.height*0.185f), BG1);
 			
-			int a=PlayerPrefs.GetInt("LevelSel2");
-			int b=PlayerPrefs.GetInt("LevelSel3");
-			int c=PlayerPrefs.GetInt("LevelSel4");
-			int d=PlayerPrefs.GetInt("LevelSel5");
-			int f=PlayerPrefs.GetInt("LevelSel6");
-			int g=PlayerPrefs.GetInt("Newlevel7");
-			int m=PlayerPrefs.GetInt("Newlevel8");
-			int o=PlayerPrefs.GetInt("Newlevel9");
-			int q=PlayerPrefs.GetInt("Newlevel10");
-			int r=PlayerPrefs.GetInt("Newlevel11");
-			int s=PlayerPrefs.GetInt("Newlevel12");
+			int level2=PlayerPrefs.GetInt("LevelSel2");
+			int level3=PlayerPrefs.GetInt("LevelSel3");
+			int level4=PlayerPrefs.GetInt("LevelSel4");
+			int level5=PlayerPrefs.GetInt("LevelSel5");
+			int level6=PlayerPrefs.GetInt("LevelSel6");
+			int level7=PlayerPrefs.GetInt("Newlevel7");
+			int level8=PlayerPrefs.GetInt("Newlevel8");
+			int level9=PlayerPrefs.GetInt("Newlevel9");
+			int level10=PlayerPrefs.GetInt("Newlevel10");
+			int level11=PlayerPrefs.GetInt("Newlevel11");
+			int level12=PlayerPrefs.GetInt("Newlevel12");
 			
-			if(a!=2)
+			if(level2!=2)
 			{
 				GUI.Button(new Rect(Screen.width*0.23f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[17]);
 			}
-			if(b!=3)
+			if(level3!=3)
 			{
 				GUI.Button(new Rect(Screen.width*0.38f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[41]);
 			}
-			if(c!=4)
+			if(level4!=4)
 			{
 				GUI.Button(new Rect(Screen.width*0.53f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[42]);
 			}
-			if(d!=5)
+			if(level5!=5)
 			{
 				GUI.Button(new Rect(Screen.width*0.68f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[43]);
 			}
-			if(f!=6)
+			if(level6!=6)
 			{
 				GUI.Button(new Rect(Screen.width*0.83f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[44]);
 			}
-			if(g!=7)
+			if(level7!=7)
 			{
 				GUI.Button(new Rect(Screen.width*0.08f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[17]);
 			}
-			if(m!=8)
+			if(level8!=8)
 			{
 				GUI.Button(new Rect(Screen.width*0.23f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[17]);
 			}
-			if(o!=9)
+			if(level9!=9)
 			{
 				GUI.Button(new Rect(Screen.width*0.38f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[17]);
 			}
-			if(q!=10)
+			if(level10!=10)
 			{
 				GUI.Button(new Rect(Screen.width*0.53f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[17]);
 			}
-			if(r!=11)
+			if(level11!=11)
 			{
 				GUI.Button(new Rect(Screen.width*0.68f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[17]);
 			}
-			if(s!=12)
+			if(level12!=12)
 			{
 				GUI.Button(new Rect(Screen.width*0.83f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[17]);
 			}
@@ -465,49 +465,49 @@ public class Menucomplete : MonoBehaviour {
 			{
 				if(i==0 && GUI.Button(new Rect(Screen.width*0.08f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[19]))
 				{
-					Invoke("asp",2.0f);
+					Invoke("loadIntro",2.0f);
 				}
-				if(a==2 && GUI.Button(new Rect(Screen.width*0.23f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[21]))
+				if(level2==2 && GUI.Button(new Rect(Screen.width*0.23f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[21]))
 				{
 					Application.LoadLevel(3);
 				}
-				if(b==3 && GUI.Button(new Rect(Screen.width*0.38f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[22]))
+				if(level3==3 && GUI.Button(new Rect(Screen.width*0.38f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[22]))
 				{
 					Application.LoadLevel(4);
 				}
-				if(c==4 && GUI.Button(new Rect(Screen.width*0.52f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[23]))
+				if(level4==4 && GUI.Button(new Rect(Screen.width*0.52f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[23]))
 				{
 					Application.LoadLevel(5);
 				}
-				if(d==5 && GUI.Button(new Rect(Screen.width*0.68f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[24]))
+				if(level5==5 && GUI.Button(new Rect(Screen.width*0.68f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[24]))
 				{
 					Application.LoadLevel(6);
 				}
-				if(f==6 && GUI.Button(new Rect(Screen.width*0.83f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[25]))
+				if(level6==6 && GUI.Button(new Rect(Screen.width*0.83f, Screen.height*0.35f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[25]))
 				{
 					Application.LoadLevel(7);
 				}
-				if(g==7 && GUI.Button(new Rect(Screen.width*0.08f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[46]))
+				if(level7==7 && GUI.Button(new Rect(Screen.width*0.08f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[46]))
 				{
 					Application.LoadLevel(8);
 				}
-				if(m==8 && GUI.Button(new Rect(Screen.width*0.23f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[47]))
+				if(level8==8 && GUI.Button(new Rect(Screen.width*0.23f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[47]))
 				{
 					Application.LoadLevel(9);
 				}
-				if(o==9 && GUI.Button(new Rect(Screen.width*0.38f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[48]))
+				if(level9==9 && GUI.Button(new Rect(Screen.width*0.38f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[48]))
 				{
 					Application.LoadLevel(10);
 				}
-				if(q==10 && GUI.Button(new Rect(Screen.width*0.53f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[49]))
+				if(level10==10 && GUI.Button(new Rect(Screen.width*0.53f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[49]))
 				{
 					Application.LoadLevel(11);
 				}
-				if(r==11 && GUI.Button(new Rect(Screen.width*0.68f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[50]))
+				if(level11==11 && GUI.Button(new Rect(Screen.width*0.68f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[50]))
 				{
 					Application.LoadLevel(12);
 				}
-				if(s==12 && GUI.Button(new Rect(Screen.width*0.83f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[51]))
+				if(level12==12 && GUI.Button(new Rect(Screen.width*0.83f, Screen.height*0.6f, Screen.width*0.1f, Screen.height*0.15f),"",guiSkin.customStyles[51]))
 				{
 					Application.LoadLevel(13);
 				}
@@ -537,61 +537,61 @@ public class Menucomplete : MonoBehaviour {
 	
 	//Android Share Text Code End
 	
-	void asp()
+	void loadIntro()
 	{
 		print ("asp 1");
 		Load ();
 		Application.LoadLevel(1);
 	}
 	
-	void asd()
+	void loadScene2()
 	{
 		Load ();
 		Application.LoadLevel(2);
 	}
 	
-	void asd1()
+	void loadScene3()
 	{
 		Load ();
 		Application.LoadLevel(3);
 	}
 	
-	void asd2()
+	void loadScene4()
 	{
 		Load ();
 		Application.LoadLevel(4);
 	}
 	
-	void asd3()
+	void loadScene5()
 	{
 		Load ();
 		Application.LoadLevel(5);
 	}
-	void asd4()
+	void loadScene6()
 	{
 		Load ();
 		Application.LoadLevel(6);
 	}
 	
-	void asd5()
+	void loadScene7()
 	{
 		Load ();
 		Application.LoadLevel(7);
 	}
 	
-	void asd6()
+	void loadScene8()
 	{
 		Load ();
 		Application.LoadLevel(8);
 	}
 	
-	void asd7()
+	void loadScene9()
 	{
 		Load ();
 		Application.LoadLevel(9);
 	}
 	
-	void asd8()
+	void loadScene10()
 	{
 		Load ();
 		Application.LoadLevel(10);
