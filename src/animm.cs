@@ -9,7 +9,7 @@ public class animm : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-		Invoke ("badl", 15);
+		Invoke ("endIntro", 15);
 	}
 	
 	// Update is called once per frame
@@ -17,7 +17,7 @@ public class animm : MonoBehaviour
     {
 
     }
-	void badl()
+	void endIntro()
 	{
 		Application.LoadLevel(2);
 	}
