@@ -168,7 +168,7 @@ public class meldalinUiController : MonoBehaviour
     {
         AdsControl.Instance.showAdsIntrstitialAD();
         mainmenuPannel.SetActive(false);
-        selectGunsPannel.SetActive(transform);
+        selectGunsPannel.SetActive(true);
     }
 
     /// <summary>
