@@ -215,7 +215,7 @@ public class Score : MonoBehaviour {
 		    // before the scene reloads.
 		    if (GUI.Button(new Rect(Screen.width*0.39f, Screen.height*0.445f, Screen.width*0.25f, Screen.height*0.15f), string.Empty, guiSkin.customStyles[10]) || Input.GetKeyDown(KeyCode.R))
 			{
-				Invoke("Slow",2.0f);
+				Invoke("restartLevel",2.0f);
 
 				if (Application.loadedLevel == 2)
 				{
@@ -317,7 +317,7 @@ public class Score : MonoBehaviour {
 		
 	}
 
-	void Slow()
+	void restartLevel()
 	{
 		
 		if (Application.loadedLevel == 2)
@@ -383,7 +383,7 @@ public class Score : MonoBehaviour {
 		}
 
 		Application.LoadLevel(Application.loadedLevel);
-		Invoke("Slow",2.0f);
+		Invoke("restartLevel",2.0f);
 		Application.LoadLevel(Application.loadedLevel);
 
 
