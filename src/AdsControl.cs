@@ -147,10 +147,10 @@ public class AdsControl : MonoBehaviour
 
     public void showUnityAds()
     {
-        StartCoroutine(unity());
+        StartCoroutine(showWhenReady());
 
     }
-    IEnumerator unity()
+    IEnumerator showWhenReady()
     {
         // Checks every half second until the SDK is initialized and ready, then shows the default
         // placement.
